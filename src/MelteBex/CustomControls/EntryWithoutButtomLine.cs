@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace MelteBex.CustomControls
+{
+    public class EntryWithoutBottomLine : Entry
+    {
+        public EntryWithoutBottomLine()
+        {
+        }
+    }
+}
