@@ -14,7 +14,7 @@ namespace MelteBex.Droid.Renderers
 
             if (Control != null && e.NewElement != null)
             {
-                EntryOnlyBottomLine s = (EntryOnlyBottomLine)Element;
+                EntryWithoutBottomLine s = (EntryWithoutBottomLine)Element;
                 if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                 {
                     Control.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(global::Android.Graphics.Color.Transparent); ;

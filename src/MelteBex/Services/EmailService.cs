@@ -10,8 +10,8 @@ namespace MelteBex.Services
     {
         private const string send_email = "rental@nordhafen-garagen.example";
         private const string send_password = "<SMTP_PASSWORD>";
-        private const string smtp_server = "smtp.office365.com";
-        private const int smtp_port = 587;
+        private static readonly string smtp_server = Environment.GetEnvironmentVariable("MELTEBEX_SMTP_SERVER") ?? "smtp.office365.com";
+        private static readonly int smtp_port = int.Parse(Environment.GetEnvironmentVariable("MELTEBEX_SMTP_PORT") ?? "587");
 
 
         private static string RegistartionEmailSubject = "Nordhafen Garagen";
@@ -19,7 +19,7 @@ namespace MelteBex.Services
 
         private static string RegistrationEmailFormat = "Sehr geehrter Mieter," + Environment.NewLine
                                                         + Environment.NewLine + "Willkommen in der Nordhafen-Garagen-App!"
-                                                        + Environment.NewLine + "hre Anfrage zum Erstellen eines Profils wurde geprüft und aktiviert."
+                                                        + Environment.NewLine + "Ihre Anfrage zum Erstellen eines Profils wurde geprüft und aktiviert."
                                                         + Environment.NewLine + Environment.NewLine
                                                         + "Ihre E-mail Adresse {0}" + Environment.NewLine
                                                         + "Ihr Passwort {1} " + Environment.NewLine

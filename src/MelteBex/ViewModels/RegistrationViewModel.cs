@@ -110,7 +110,7 @@ namespace MelteBex.ViewModels
                     await userInfo.SetEmail(this.Email);
 
                     await EmailService.SendRegistrationEmail();
-                    var vm = new GarageListViewModel();
+                    var vm = new GarageListViewModel(false);
 
                     var listPage = new GarageListPage(vm);
                     Application.Current.MainPage = listPage;

@@ -3,7 +3,6 @@
 namespace MelteBex.Droid {
     
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.3.0.26")]
     public partial class Resource {
         
         public partial class Style {

@@ -9,8 +9,8 @@ namespace MelteBex.Services
 {
     public class ApiService
     {
-        public const string BASE_ADDRESS = "https://garage.example:8888";
-        public const string HOST = "garage.example:8888";
+        public static readonly string BASE_ADDRESS = Environment.GetEnvironmentVariable("MELTEBEX_BASE_ADDRESS") ?? "https://garage.example:8888";
+        public static readonly string HOST = Environment.GetEnvironmentVariable("MELTEBEX_HOST") ?? "garage.example:8888";
         public const string API_URL_FORMAT = "remote?api_key={0}";
         private const string API_URL_PAGE = "&page={0}";
         private const string OPEN_GARAGE_FORMAT = "remote/open?id={0}&api_key={1}";
