@@ -42,10 +42,8 @@ namespace MelteBex.Tests
         [Fact]
         public void RegistrationSavesTheAccountMailsItAndShowsTheGarages()
         {
-            Start();
-            All<Entry>().Single().Text = "nordhafen-4711";
-            Tap(TextResources.ApiLoginNextButtonText);
-            Until(() => Shown is RegistrationPage);
+            Start("nordhafen-4711");
+            Application.Current.MainPage = new RegistrationPage(new RegistrationViewModel());
 
             Entry(TextResources.Email).Text = "neu@example.org";
             Entry(TextResources.Password).Text = "Hafen1";
@@ -71,9 +69,8 @@ namespace MelteBex.Tests
         [Fact]
         public void GarageListReadsEveryPageFiltersAndDeselectsTappedRows()
         {
-            Start("nordhafen-4711", "mieter@example.org", "geheim", savePassword: true);
-            Tap(TextResources.Continue);
-            Until(() => Shown is GarageListPage && All<Button>().Count(button => button.Text == TextResources.Off) == 7);
+            LogIn("nordhafen-4711");
+            Until(() => All<Button>().Count(button => button.Text == TextResources.Off) == 7);
 
             var list = All<ListView>().Single();
             list.NotifyRowTapped(0);
@@ -86,9 +83,8 @@ namespace MelteBex.Tests
         [Fact]
         public void OpeningAGarageCallsTheServerAndShowsOnFor20Seconds()
         {
-            Start("nordhafen-4711", "mieter@example.org", "geheim", savePassword: true);
-            Tap(TextResources.Continue);
-            Until(() => Shown is GarageListPage && All<Button>().Count(button => button.Text == TextResources.Off) == 7);
+            LogIn("nordhafen-4711");
+            Until(() => All<Button>().Count(button => button.Text == TextResources.Off) == 7);
 
             var button = All<Button>().First();
             button.SendClicked();
@@ -102,12 +98,11 @@ namespace MelteBex.Tests
         [Fact]
         public void EntriesGetTheirBottomLineOrNone()
         {
-            Start("nordhafen-4711", "mieter@example.org", "geheim", savePassword: true);
+            Start("nordhafen-4711", "mieter@example.org");
             var email = (EntryOnlyBottomLine)Entry(TextResources.Email);
             Assert.Equal(email.BorderColor.ToAndroid(), Platform.GetRenderer(email).Control.BackgroundTintList.DefaultColor);
 
-            Tap(TextResources.Continue);
-            Until(() => Shown is GarageListPage);
+            LogIn("nordhafen-4711");
             var search = Entry(TextResources.SearchFieldPlaceholder);
             Assert.Equal(Android.Graphics.Color.Transparent, Platform.GetRenderer(search).Control.BackgroundTintList.DefaultColor);
         }

@@ -6,6 +6,7 @@ using System.Threading;
 using MelteBex.Droid;
 using MelteBex.Models;
 using MelteBex.Stubs;
+using MelteBex.Views;
 using Xamarin.Forms;
 using Xunit;
 
@@ -58,6 +59,13 @@ namespace MelteBex.Tests
             lock (Alerts)
                 Alerts.Clear();
             new MainActivity().PerformCreate(null);
+        }
+
+        public static void LogIn(string apiKey)
+        {
+            Start(apiKey, "mieter@example.org", "geheim", savePassword: true);
+            Tap(TextResources.Continue);
+            Until(() => Shown is GarageListPage);
         }
 
         public static IEnumerable<View> Views(View view)

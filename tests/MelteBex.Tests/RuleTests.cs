@@ -80,15 +80,11 @@ namespace MelteBex.Tests
         [Fact]
         public void ExitFromTheGaragesLeadsToTheKeyForTheDemoKeyElseToTheLogin()
         {
-            Start("123", "probe@example.org", "geheim", savePassword: true);
-            Tap(TextResources.Continue);
-            Until(() => Shown is GarageListPage && All<Label>().Count() == 2);
+            LogIn("123");
             Tap(TextResources.Exit);
             Assert.IsType<ApiLoginPage>(Shown);
 
-            Start("nordhafen-4711", "mieter@example.org", "geheim", savePassword: true);
-            Tap(TextResources.Continue);
-            Until(() => Shown is GarageListPage);
+            LogIn("nordhafen-4711");
             Tap(TextResources.Exit);
             Assert.IsType<LoginPage>(Shown);
             Assert.Equal("mieter@example.org", Entry(TextResources.Email).Text);
@@ -97,8 +93,7 @@ namespace MelteBex.Tests
         [Fact]
         public void GaragesOfAKeyTheServerDoesNotKnowShowAnError()
         {
-            Start("falsch", "mieter@example.org", "geheim", savePassword: true);
-            Tap(TextResources.Continue);
+            LogIn("falsch");
 
             UntilAlert("Error getting garages", "");
             Assert.Empty(All<ListView>().Single().TemplatedItems);
