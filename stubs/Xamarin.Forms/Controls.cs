@@ -182,13 +182,11 @@ namespace Xamarin.Forms
 
     public class ItemTappedEventArgs : EventArgs
     {
-        public ItemTappedEventArgs(object group, object item)
+        public ItemTappedEventArgs(object item)
         {
-            Group = group;
             Item = item;
         }
 
-        public object Group { get; private set; }
         public object Item { get; private set; }
     }
 
@@ -221,7 +219,7 @@ namespace Xamarin.Forms
         public void NotifyRowTapped(int index)
         {
             SelectedItem = TemplatedItems[index].BindingContext;
-            ItemTapped?.Invoke(this, new ItemTappedEventArgs(null, SelectedItem));
+            ItemTapped?.Invoke(this, new ItemTappedEventArgs(SelectedItem));
         }
 
         void OnItemsSourceChanged()

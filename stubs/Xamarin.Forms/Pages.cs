@@ -35,7 +35,7 @@ namespace Xamarin.Forms
 
         public Task DisplayAlert(string title, string message, string cancel)
         {
-            MessagingCenter.Send(this, AlertSignalName, new AlertArguments(title, message, null, cancel));
+            MessagingCenter.Send(this, AlertSignalName, new AlertArguments(title, message, cancel));
             return Task.CompletedTask;
         }
 
@@ -72,41 +72,33 @@ namespace Xamarin.Forms
 
     public class AlertArguments
     {
-        public AlertArguments(string title, string message, string accept, string cancel)
+        public AlertArguments(string title, string message, string cancel)
         {
             Title = title;
             Message = message;
-            Accept = accept;
             Cancel = cancel;
         }
 
         public string Title { get; private set; }
         public string Message { get; private set; }
-        public string Accept { get; private set; }
         public string Cancel { get; private set; }
     }
 
     public static class MessagingCenter
     {
-        static readonly List<Tuple<object, string, Delegate>> Subscriptions = new List<Tuple<object, string, Delegate>>();
+        static readonly List<Tuple<string, Delegate>> Subscriptions = new List<Tuple<string, Delegate>>();
 
         public static void Subscribe<TSender, TArgs>(object subscriber, string message, Action<TSender, TArgs> callback) where TSender : class
         {
             lock (Subscriptions)
-                Subscriptions.Add(Tuple.Create(subscriber, message, (Delegate)callback));
-        }
-
-        public static void Unsubscribe<TSender, TArgs>(object subscriber, string message) where TSender : class
-        {
-            lock (Subscriptions)
-                Subscriptions.RemoveAll(s => s.Item1 == subscriber && s.Item2 == message);
+                Subscriptions.Add(Tuple.Create(message, (Delegate)callback));
         }
 
         public static void Send<TSender, TArgs>(TSender sender, string message, TArgs args) where TSender : class
         {
             List<Action<TSender, TArgs>> callbacks;
             lock (Subscriptions)
-                callbacks = Subscriptions.Where(s => s.Item2 == message).Select(s => s.Item3).OfType<Action<TSender, TArgs>>().ToList();
+                callbacks = Subscriptions.Where(s => s.Item1 == message).Select(s => s.Item2).OfType<Action<TSender, TArgs>>().ToList();
             foreach (var callback in callbacks)
                 callback(sender, args);
         }
