@@ -93,6 +93,11 @@ namespace MelteBex.Tests
             Until(() => Printed.Contains("Garage 101 (Garage A1 Kai) opened for API key nordhafen-4711"));
             Until(() => button.Text == TextResources.Off, seconds: 25);
             Assert.Equal(Color.FromRgb(180, 180, 180), button.BackgroundColor);
+
+            UserInfo.Get().SetApiKey("falsch").Wait();
+            button.SendClicked();
+            UntilAlert("Error opening garage", TextResources.ApiIsNotAvailable);
+            Assert.Equal(TextResources.Off, button.Text);
         }
 
         [Fact]

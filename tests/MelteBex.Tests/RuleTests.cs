@@ -17,7 +17,7 @@ namespace MelteBex.Tests
             Assert.Equal((TextResources.PleaseFillPassword, false), (viewModel.ErrorMessage, viewModel.NextButtonVisible));
 
             viewModel.Password = "Hafen1";
-            viewModel.RepeatPassword = "Hafen2";
+            viewModel.RepeatPassword = "hafen1";
             Assert.Equal((TextResources.PasswordsNotMatch, false), (viewModel.ErrorMessage, viewModel.NextButtonVisible));
 
             viewModel.Email = "neu.example.org";
@@ -57,7 +57,7 @@ namespace MelteBex.Tests
         public void AWrongLoginIsRefused()
         {
             Start("nordhafen-4711", "mieter@example.org", "geheim");
-            Entry(TextResources.Password).Text = "falsch";
+            Entry(TextResources.Password).Text = "Geheim";
             Tap(TextResources.Continue);
 
             UntilAlert(TextResources.ApiIsNotAvailable, TextResources.PleaseCheckEmailOrPassword);

@@ -67,7 +67,7 @@ namespace MelteBex.Services
                     LoginResult result;
 
                     if (String.Equals(email, UserInfo.Get().Email, StringComparison.InvariantCultureIgnoreCase) &&
-                        String.Equals(password, UserInfo.Get().Password, StringComparison.InvariantCultureIgnoreCase))
+                        String.Equals(password, UserInfo.Get().Password, StringComparison.Ordinal))
                         result = new LoginResult(true);
                     else
                         result = new LoginResult(false, TextResources.PleaseCheckEmailOrPassword.ToString());

@@ -133,7 +133,7 @@ namespace MelteBex.ViewModels
                 this.ErrorMessage = TextResources.PleaseFillPassword.ToString();
             }
 
-            if (!string.Equals(this.Password, this.RepeatPassword, StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(this.Password, this.RepeatPassword, StringComparison.Ordinal))
             {
                 result = false;
                 this.ErrorMessage = TextResources.PasswordsNotMatch.ToString();

@@ -78,8 +78,11 @@ namespace MelteBex.ViewModels
             {
                 Open = true;
                 SetButtonState();
-                await _apiService.SaveGarage(ToGarage());
-                await WaitGarageClosing();
+                var result = await _apiService.SaveGarage(ToGarage());
+                if (result.Success)
+                    await WaitGarageClosing();
+                else
+                    await Application.Current.MainPage.DisplayAlert("Error opening garage", result.ErrorMessage, "Ok");
                 Open = false;
                 SetButtonState();
             }
