@@ -32,7 +32,7 @@ namespace MelteBex.Services
 
                     if ((int) response.StatusCode != 200)
                     {
-                        return new CheckApiKeyResult(false, TextResources.ApiIsNotAvailable.ToString());
+                        return new CheckApiKeyResult(false, TextResources.ApiIsNotAvailable);
                     }
 
                     var doc = new HtmlDocument();
@@ -45,7 +45,7 @@ namespace MelteBex.Services
                     if (tableNode == null)
                     {
                         return new CheckApiKeyResult(false, BASE_ADDRESS + " " + HOST + " "
-                                                     + url + TextResources.ApiIsNotAvailable.ToString());
+                                                     + url + TextResources.ApiIsNotAvailable);
                     }
 
                     return new CheckApiKeyResult(true);
@@ -54,7 +54,7 @@ namespace MelteBex.Services
             catch (Exception)
             {
                 return new CheckApiKeyResult(false, BASE_ADDRESS + " " + HOST + " "
-                    + url + TextResources.ApiIsNotAvailable.ToString());
+                    + url + TextResources.ApiIsNotAvailable);
             }
         }
 
@@ -70,7 +70,7 @@ namespace MelteBex.Services
                         String.Equals(password, UserInfo.Get().Password, StringComparison.Ordinal))
                         result = new LoginResult(true);
                     else
-                        result = new LoginResult(false, TextResources.PleaseCheckEmailOrPassword.ToString());
+                        result = new LoginResult(false, TextResources.PleaseCheckEmailOrPassword);
 
                     return result;
                 });
@@ -145,7 +145,7 @@ namespace MelteBex.Services
 
                         if ((int) response.StatusCode != 200)
                         {
-                            return new GetGaragesResult(false, TextResources.ApiIsNotAvailable.ToString());
+                            return new GetGaragesResult(false, TextResources.ApiIsNotAvailable);
                         }
 
                         var doc = new HtmlDocument();
@@ -209,7 +209,7 @@ namespace MelteBex.Services
 
                     if ((int) response.StatusCode != 200)
                     {
-                        return new SaveGarageResult(false, TextResources.ApiIsNotAvailable.ToString());
+                        return new SaveGarageResult(false, TextResources.ApiIsNotAvailable);
                     }
                     
                     return new SaveGarageResult(true);

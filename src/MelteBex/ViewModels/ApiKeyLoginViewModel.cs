@@ -31,12 +31,12 @@ namespace MelteBex.ViewModels
 
         public string ApiHeaderText
         {
-            get => TextResources.ApiKeyHeaderText.ToString();
+            get => TextResources.ApiKeyHeaderText;
         }
 
         public string NextButtonText
         {
-            get => TextResources.ApiLoginNextButtonText.ToString();
+            get => TextResources.ApiLoginNextButtonText;
         }
 
         public ICommand MakeApiLogin { get; }

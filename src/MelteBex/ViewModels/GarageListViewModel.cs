@@ -32,9 +32,9 @@ namespace MelteBex.ViewModels
                 }
             }
         }
-        public string ExitLabelText { get { return TextResources.Exit.ToString(); } }
+        public string ExitLabelText { get { return TextResources.Exit; } }
 
-        public string SearchFieldPlaceholder { get { return TextResources.SearchFieldPlaceholder.ToString(); } }
+        public string SearchFieldPlaceholder { get { return TextResources.SearchFieldPlaceholder; } }
         
 
         public GarageListViewModel()

@@ -99,12 +99,12 @@ namespace MelteBex.ViewModels
             {
                 ButtonTextColor = Color.FromRgb(255, 255, 255);
                 ButtonBackgroundColor = Color.FromRgb(0, 166, 3);
-                ButtonText = TextResources.On.ToString();
+                ButtonText = TextResources.On;
             } else
             {
                 ButtonTextColor = Color.FromRgb(51, 51, 51);
                 ButtonBackgroundColor = Color.FromRgb(180, 180, 180);
-                ButtonText = TextResources.Off.ToString();
+                ButtonText = TextResources.Off;
             }
         }
 

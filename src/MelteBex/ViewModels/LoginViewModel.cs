@@ -41,12 +41,12 @@ namespace MelteBex.ViewModels
 
         public string EmailPlaceholder
         {
-            get { return TextResources.Email.ToString(); }
+            get { return TextResources.Email; }
         }
 
         public string PasswordPlaceholder
         {
-            get { return TextResources.Password.ToString(); }
+            get { return TextResources.Password; }
         }
 
         public bool NextButtonVisible
@@ -54,11 +54,11 @@ namespace MelteBex.ViewModels
             get { return nextButtonVisible; }
             set { SetProperty(ref nextButtonVisible, value); }
         }
-        public string NextButtonText { get { return TextResources.Continue.ToString(); } }
+        public string NextButtonText { get { return TextResources.Continue; } }
 
-        public string ForgotEmailLabelText { get { return TextResources.ForgotEmailLabelText.ToString(); } }
-        public string ChangeAccountLabelText { get { return TextResources.ChangeAccountLabelText.ToString(); } }
-        public string PleaseWriteAccountInformationHeader { get { return TextResources.PleaseWriteAccountInformation.ToString(); } }
+        public string ForgotEmailLabelText { get { return TextResources.ForgotEmailLabelText; } }
+        public string ChangeAccountLabelText { get { return TextResources.ChangeAccountLabelText; } }
+        public string PleaseWriteAccountInformationHeader { get { return TextResources.PleaseWriteAccountInformation; } }
 
         public ICommand MakeLogin { get; }
 
@@ -83,7 +83,7 @@ namespace MelteBex.ViewModels
                 else
                 {
                     await Application.Current.MainPage.DisplayAlert(
-                        TextResources.ApiIsNotAvailable.ToString(), loginResult.ErrorMessage, "Ok");
+                        TextResources.ApiIsNotAvailable, loginResult.ErrorMessage, "Ok");
                 }
             });
 
@@ -97,7 +97,7 @@ namespace MelteBex.ViewModels
 
             ForgetEmail = new Command(async () => 
             {
-                await Application.Current.MainPage.DisplayAlert(TextResources.PasswordEmailSendOk.ToString(), "", "Ok");
+                await Application.Current.MainPage.DisplayAlert(TextResources.PasswordEmailSendOk, "", "Ok");
                 await EmailService.SendRestorePasswordEmail();
             });
         }
@@ -109,13 +109,13 @@ namespace MelteBex.ViewModels
             if (!EmailValidator.EmailIsValid(Email))
             {
                 canPress = false;
-                ErrorMessage = TextResources.EmailNotValid.ToString();
+                ErrorMessage = TextResources.EmailNotValid;
             }
 
             if (string.IsNullOrWhiteSpace(Password))
             {
                 canPress = false;
-                ErrorMessage = TextResources.PleaseFillPassword.ToString();
+                ErrorMessage = TextResources.PleaseFillPassword;
             }
 
             

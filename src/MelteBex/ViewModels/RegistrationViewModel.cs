@@ -72,27 +72,27 @@ namespace MelteBex.ViewModels
 
         public string CreateAccountHeader
         {
-            get => TextResources.PleaseCreateAccountHeader.ToString();
+            get => TextResources.PleaseCreateAccountHeader;
         }
 
         public string EmailPlaceholder
         {
-            get => TextResources.Email.ToString();
+            get => TextResources.Email;
         }
 
         public string PasswordPlaceholder
         {
-            get => TextResources.Password.ToString();
+            get => TextResources.Password;
         }
 
         public string RepeatPasswordPlaceholder
         {
-            get => TextResources.RepeatPassword.ToString();
+            get => TextResources.RepeatPassword;
         }
 
         public string NextButtonTextRegistration
         {
-            get => TextResources.NextButtonTextRegistration.ToString();
+            get => TextResources.NextButtonTextRegistration;
         }
 
         public ICommand MakeRegistration { get; }
@@ -130,19 +130,19 @@ namespace MelteBex.ViewModels
             if (string.IsNullOrWhiteSpace(this.Password) || string.IsNullOrWhiteSpace(this.RepeatPassword))
             {
                 result = false;
-                this.ErrorMessage = TextResources.PleaseFillPassword.ToString();
+                this.ErrorMessage = TextResources.PleaseFillPassword;
             }
 
             if (!string.Equals(this.Password, this.RepeatPassword, StringComparison.Ordinal))
             {
                 result = false;
-                this.ErrorMessage = TextResources.PasswordsNotMatch.ToString();
+                this.ErrorMessage = TextResources.PasswordsNotMatch;
             }
 
             if (!EmailValidator.EmailIsValid(this.Email))
             {
                 result = false;
-                this.ErrorMessage = TextResources.EmailNotValid.ToString();
+                this.ErrorMessage = TextResources.EmailNotValid;
             }
 
             if (result == false)
