@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using HtmlAgilityPack;
@@ -30,7 +31,7 @@ namespace MelteBex.Services
 
                     var response = await client.GetAsync(url);
 
-                    if ((int) response.StatusCode != 200)
+                    if (response.StatusCode != HttpStatusCode.OK)
                     {
                         return new CheckApiKeyResult(false, TextResources.ApiIsNotAvailable);
                     }
@@ -76,9 +77,7 @@ namespace MelteBex.Services
                 });
                 loginTask.Start();
 
-                var loginResult = await loginTask;
-
-                return loginResult;
+                return await loginTask;
             }
             catch (Exception e)
             {
@@ -93,17 +92,13 @@ namespace MelteBex.Services
                 await UserInfo.Get().SetEmail(email);
                 await UserInfo.Get().SetPassword(password);
 
-                var loginTask = new Task<RegistrationResult>(delegate
+                var registrationTask = new Task<RegistrationResult>(delegate
                 {
-                    var result = new RegistrationResult(true);
-
-                    return result;
+                    return new RegistrationResult(true);
                 });
-                loginTask.Start();
+                registrationTask.Start();
 
-                var task = await loginTask;
-
-                return task;
+                return await registrationTask;
             }
             catch (Exception e)
             {
@@ -143,7 +138,7 @@ namespace MelteBex.Services
 
                         hasNext = false;
 
-                        if ((int) response.StatusCode != 200)
+                        if (response.StatusCode != HttpStatusCode.OK)
                         {
                             return new GetGaragesResult(false, TextResources.ApiIsNotAvailable);
                         }
@@ -207,7 +202,7 @@ namespace MelteBex.Services
 
                     var response = await client.GetAsync(url);
 
-                    if ((int) response.StatusCode != 200)
+                    if (response.StatusCode != HttpStatusCode.OK)
                     {
                         return new SaveGarageResult(false, TextResources.ApiIsNotAvailable);
                     }
