@@ -27,7 +27,7 @@ namespace MelteBex.Droid.Renderers
 
             if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
-                Control.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(entry.BorderColor.ToAndroid()); ;
+                Control.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(entry.BorderColor.ToAndroid());
             }
             else
             {
@@ -40,8 +40,7 @@ namespace MelteBex.Droid.Renderers
 
         private void OnEntrySizeChanged(object obj, System.EventArgs args)
         {
-            EntryOnlyBottomLine s = (EntryOnlyBottomLine)obj;
-            this.DrawBorder(s);
+            this.DrawBorder((EntryOnlyBottomLine)obj);
 
         }
     }

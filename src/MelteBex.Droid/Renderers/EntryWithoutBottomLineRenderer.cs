@@ -14,10 +14,9 @@ namespace MelteBex.Droid.Renderers
 
             if (Control != null && e.NewElement != null)
             {
-                EntryWithoutBottomLine s = (EntryWithoutBottomLine)Element;
                 if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
                 {
-                    Control.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(global::Android.Graphics.Color.Transparent); ;
+                    Control.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(global::Android.Graphics.Color.Transparent);
                 }
                 else
                 {
